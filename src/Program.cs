@@ -239,6 +239,16 @@ namespace Com.Design.Gof.Test
         /// </summary>
         static void Main(string[] args)
         {
+            //按第一个参数运行其他模式的测试，没有参数就播放电视
+            switch (args.Length > 0 ? args[0] : "")
+            {
+                case "Observer": Observer(); return;
+                case "ChainOfResponsibility": ChainOfResponsibility(); return;
+                case "Strategy": Strategy(); return;
+                case "Visitor": Visitor(); return;
+                case "Mediator": Mediator(); return;
+            }
+
             //创建一个电视机
             var tv = new TV();
 
