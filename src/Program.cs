@@ -161,12 +161,12 @@ namespace Com.Design.Gof.Test
             // Each name must be unique. Names are used as dictionary keys when messages are sent,
             // and a repeated key makes Dictionary.Add throw ArgumentException.
             var boyTwo = new Boys() { Name = "程序员2", YuanFen = yuanfen };
-            var boymThree = new Boys() { Name = "程序员3", YuanFen = yuanfen };
+            var boyThree = new Boys() { Name = "程序员3", YuanFen = yuanfen };
 
             //加入相亲名单
             yuanfen.Boys.Add(boyOne);
             yuanfen.Boys.Add(boyTwo);
-            yuanfen.Boys.Add(boymThree);
+            yuanfen.Boys.Add(boyThree);
 
 
             //创建女生社群
@@ -214,7 +214,7 @@ namespace Com.Design.Gof.Test
             //女生给男生回复消息
             Message.Add(boyOne.Name, girlSix.Name + "  对程序员1说：  想想和我一起看日升日落的喜悦吧！...嘻嘻");
             Message.Add(boyTwo.Name, girlSix.Name + "  对程序员2说：  我的世界只有你懂.... ");
-            Message.Add(boymThree.Name, girlSix.Name + "  对程序员3说：  因为知道不能没有你，所以会更珍惜 ");
+            Message.Add(boyThree.Name, girlSix.Name + "  对程序员3说：  因为知道不能没有你，所以会更珍惜 ");
 
             girlSix.SendMessage(Message);
             Message.Clear();
